@@ -95,8 +95,8 @@ namespace Shorts_Wars
             // Get the current version of the application
             string currentVersion = GetCurrentApplicationVersion();
 
-            // Compare versions
-            return string.Compare(latestVersion, currentVersion) > 0;
+            // Compare versions by number, past a leading letter prefix such as "v"
+            return new Version(new string(latestVersion.SkipWhile(char.IsLetter).ToArray())) > new Version(currentVersion);
         }
 
         private void NotifyUserOfUpdate()
