@@ -109,7 +109,7 @@ namespace Shorts_Wars
         {
             return "0.0.1";
         }
-        private void Button_Clicu(object sender, RoutedEventArgs e)
+        private void UploadButton_Click(object sender, RoutedEventArgs e)
         {
             var dialog = new WikiSelectionDialog();
             var result = dialog.ShowDialog();
