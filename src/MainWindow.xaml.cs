@@ -33,7 +33,7 @@ namespace Shorts_Wars
         {
             Process.Start("http://shorts-wars-arg-fanon.fandom.com");
         }
-        private async void Button_Click(object sender, RoutedEventArgs e)
+        private async void GetApiButton_Click(object sender, RoutedEventArgs e)
         {
             string owner = "sytarex"; string repo = "shortswarsapi" ; string appName = "shorts_wars" ; // User agent header for GitHub
 
