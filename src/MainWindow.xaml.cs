@@ -118,10 +118,10 @@ namespace Shorts_Wars
             {
                 switch (dialog.SelectedWiki)
                 {
-                    case Shorts_Wars.Wiki.ShortsWars:
+                    case Wiki.ShortsWars:
                         OpenWebPage("http://shorts-wars.fandom.com/wiki/Special:Upload", "Shorts Wars Wiki");
                         break;
-                    case Shorts_Wars.Wiki.ShortsWarsFanon:
+                    case Wiki.ShortsWarsFanon:
                         OpenWebPage("http://shorts-wars-arg-fanon.fandom.com/wiki/Special:Upload", "Shorts Wars Fanon Wiki");                        break;
                 }
             }
@@ -137,12 +137,6 @@ namespace Shorts_Wars
             {
                 MessageBox.Show($"An error occurred while opening {wikiName}: {ex.Message}", "Error");
             }
-        }
-
-        public enum Wiki
-        {
-            ShortsWars,
-            ShortsWarsFanon
         }
     }
 }
